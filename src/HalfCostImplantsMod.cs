@@ -41,9 +41,8 @@ namespace HalfCostImplants
                         total += num;
                         if (explanation != null)
                         {
-                            // The blank separator appears once, when the running total first turns
-                            // positive.
-                            if (flag && total > 0f)
+                            // The blank separator appears once, before the first breakdown line.
+                            if (flag)
                             {
                                 explanation.AppendLine("");
                                 flag = false;

@@ -22,7 +22,7 @@ public class HalfCostImplantsModTests
     [Theory]
     [InlineData(600f, "\nP: +$800\nP: +$400\nParts listed above count at half their price.\n", 800f, 400f, 0.9f)]
     [InlineData(250f, null, 0f)]
-    [InlineData(0f, "P: -$400\n\nP: +$800\nP: -$400\n", -400f, 800f, -400f)]
+    [InlineData(0f, "\nP: -$400\nP: +$800\nP: -$400\n", -400f, 800f, -400f)]
     public void ValuingAPawnGivesHalfItsPartsAndTheBreakdown(float value, string breakdown, params float[] priceOffsets)
     {
         var pawn = new Pawn();
