@@ -22,7 +22,7 @@ namespace HalfCostImplants
         private static bool Prefix(Pawn pawn, StringBuilder explanation, ref float __result)
         {
             float total = 0f;
-            bool flag = true;
+            bool firstLine = true;
             List<Hediff> hediffs = pawn.health.hediffSet.hediffs;
             for (int i = 0; i < hediffs.Count; i++)
             {
@@ -42,10 +42,10 @@ namespace HalfCostImplants
                         if (explanation != null)
                         {
                             // The blank separator appears once, before the first breakdown line.
-                            if (flag)
+                            if (firstLine)
                             {
                                 explanation.AppendLine("");
-                                flag = false;
+                                firstLine = false;
                             }
                             explanation.AppendLine(hediffs[i].LabelBaseCap + ": " + num.ToStringMoneyOffset());
                         }
